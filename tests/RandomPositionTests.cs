@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using Xunit;
+
+namespace WayToHeaven.Tests
+{
+    public class RandomPositionTests
+    {
+        [Fact]
+        public void RandomPosHandsBackEachOfTheSixOrderingsAndNothingElse()
+        {
+            RandomPosition random = new RandomPosition();
+            var orderings = new[] { random.m_a, random.m_b, random.m_c, random.m_d, random.m_e, random.m_f };
+            var seen = new HashSet<Dictionary<Devil, Vector2>>();
+            for (int i = 0; i < 600; i++)
+            {
+                Dictionary<Devil, Vector2> picked = random.RandomPos();
+                Assert.Contains(picked, orderings);
+                seen.Add(picked);
+            }
+            Assert.Equal(6, seen.Count);
+        }
+    }
+}
