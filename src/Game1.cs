@@ -13,8 +13,8 @@ namespace WayToHeaven
     /// </summary>
     class Game1 : Game
     {
-        GraphicsDeviceManager m_graphics;
-        SpriteBatch m_spriteBatch;
+        internal GraphicsDeviceManager m_graphics;
+        internal SpriteBatch m_spriteBatch;
         internal Level m_level;
         internal bool m_soundOn = true;
         MouseState m_lastMouse;

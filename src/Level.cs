@@ -48,7 +48,8 @@ namespace WayToHeaven
         protected Dictionary<Devil, Vector2> DevilDict4 = new Dictionary<Devil, Vector2>();
         protected Dictionary<Devil, Vector2> DevilDict5 = new Dictionary<Devil, Vector2>();
         protected Dictionary<Devil, Vector2> DevilDict6 = new Dictionary<Devil, Vector2>();
-        protected RandomPosition m_DictRand;
+        protected internal RandomPosition m_DictRand;
+        private Dictionary<Devil, Vector2> m_devilPositions;
 
         public virtual void Initialize(SpriteBatch Sprite, ContentManager Content, GraphicsDeviceManager Graphics, double width, double height, int levelNum)
         {
@@ -69,6 +70,20 @@ namespace WayToHeaven
 
         public virtual void Draw(SpriteBatch spriteBatch, GameTime gameTime)
         {
+            // The ordering is picked once, on the level's first frame, after its devils are made.
+            if (m_devilPositions == null)
+            {
+                m_devilPositions = m_DictRand.RandomPos();
+                foreach (KeyValuePair<Devil, Vector2> x in m_devilPositions)
+                {
+                    x.Key.ParamObject.PositionX = (int)x.Value.X;
+                    x.Key.ParamObject.PositionY = (int)x.Value.Y;
+                }
+            }
+            foreach (Devil devil in m_devilPositions.Keys)
+            {
+                devil.MoveObject(m_spriteBatch);
+            }
         }
 
         protected void RaiseEndLevelEvent()

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Xunit;
+
+namespace WayToHeaven.Tests
+{
+    [Collection("Game")]
+    public class Level1Tests
+    {
+        Game1 m_game;
+
+        public Level1Tests(GameFixture fixture)
+        {
+            m_game = fixture.Game;
+        }
+
+        static Dictionary<Devil, Vector2>[] Orderings(Level level)
+        {
+            RandomPosition orderings = level.m_DictRand;
+            return new[] { orderings.m_a, orderings.m_b, orderings.m_c, orderings.m_d, orderings.m_e, orderings.m_f };
+        }
+
+        static bool StandsIn(Dictionary<Devil, Vector2> ordering)
+        {
+            return ordering.All(x => x.Key.m_devilRect.Location == new Point((int)x.Value.X, (int)x.Value.Y));
+        }
+
+        [Fact]
+        public void Level1ShowsItsDevilsInOneOfTheSixOrderings()
+        {
+            if (!(m_game.m_level is LevelIntroduction))
+            {
+                m_game.Back();
+            }
+            m_game.Tap(new Vector2(500, 300), new GameTime());
+            m_game.RunOneFrame();
+
+            Dictionary<Devil, Vector2>[] orderings = Orderings(m_game.m_level);
+            Assert.Equal(6, orderings[0].Count);
+            Assert.Single(orderings, StandsIn);
+            Assert.All(orderings[0].Keys, devil => Assert.Equal(900, devil.m_devilRect.X));
+        }
+
+        [Fact]
+        public void OnAnotherScreenSizeTheDevilsPlacesAndSizesScale()
+        {
+            Level1 level = new Level1();
+            level.Initialize(m_game.m_spriteBatch, m_game.Content, m_game.m_graphics, 512, 1152, 1);
+            m_game.m_spriteBatch.Begin();
+            level.Draw(m_game.m_spriteBatch, new GameTime());
+            m_game.m_spriteBatch.End();
+
+            Dictionary<Devil, Vector2>[] orderings = Orderings(level);
+            Assert.Single(orderings, StandsIn);
+            List<int> rows = orderings[0].Keys.Select(devil => devil.m_devilRect.Y).OrderBy(y => y).ToList();
+            Assert.Equal(new[] { 15, 148, 282, 415, 549, 682 }, rows);
+            foreach (Devil devil in orderings[0].Keys)
+            {
+                Assert.Equal(450, devil.m_devilRect.X);
+                Assert.Equal(new Point(devil.TextureRight.Width / 2, (int)(devil.TextureRight.Height * 1.5f)), devil.m_devilRect.Size);
+            }
+        }
+    }
+}
