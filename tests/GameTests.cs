@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -64,6 +65,18 @@ namespace WayToHeaven.Tests
         {
             m_game.Tap(new Vector2(500, 300), m_time);
             Assert.IsType<Level1>(m_game.m_level);
+        }
+
+        [Fact]
+        public void Level1ShowsItsDevilsInOneOfTheSixOrderings()
+        {
+            m_game.Tap(new Vector2(500, 300), m_time);
+            m_game.RunOneFrame();
+
+            Dictionary<Devil, Vector2>[] orderings = Level1Tests.Orderings(m_game.m_level);
+            Assert.Equal(6, orderings[0].Count);
+            Assert.Single(orderings, Level1Tests.StandsIn);
+            Assert.All(orderings[0].Keys, devil => Assert.Equal(900, devil.m_devilRect.X));
         }
 
         [Fact]

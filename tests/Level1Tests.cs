@@ -15,31 +15,15 @@ namespace WayToHeaven.Tests
             m_game = fixture.Game;
         }
 
-        static Dictionary<Devil, Vector2>[] Orderings(Level level)
+        internal static Dictionary<Devil, Vector2>[] Orderings(Level level)
         {
             RandomPosition orderings = level.m_DictRand;
             return new[] { orderings.m_a, orderings.m_b, orderings.m_c, orderings.m_d, orderings.m_e, orderings.m_f };
         }
 
-        static bool StandsIn(Dictionary<Devil, Vector2> ordering)
+        internal static bool StandsIn(Dictionary<Devil, Vector2> ordering)
         {
             return ordering.All(x => x.Key.m_devilRect.Location == new Point((int)x.Value.X, (int)x.Value.Y));
-        }
-
-        [Fact]
-        public void Level1ShowsItsDevilsInOneOfTheSixOrderings()
-        {
-            if (!(m_game.m_level is LevelIntroduction))
-            {
-                m_game.Back();
-            }
-            m_game.Tap(new Vector2(500, 300), new GameTime());
-            m_game.RunOneFrame();
-
-            Dictionary<Devil, Vector2>[] orderings = Orderings(m_game.m_level);
-            Assert.Equal(6, orderings[0].Count);
-            Assert.Single(orderings, StandsIn);
-            Assert.All(orderings[0].Keys, devil => Assert.Equal(900, devil.m_devilRect.X));
         }
 
         [Fact]
