@@ -49,20 +49,20 @@ namespace WayToHeaven
             {
                 // A 50 by 50 pixel box from the tap point, widening the hit area right and down
                 // rather than centring on the finger.
-                Rectangle m_TapRect = new Rectangle((int)gesture.Position.X, (int)gesture.Position.Y, 50, 50);
+                Rectangle tapRect = new Rectangle((int)gesture.Position.X, (int)gesture.Position.Y, 50, 50);
                 
                 // Play is checked first, so a tap overlapping both play and the toggle only ends
                 // the level.
-                if (m_TapRect.Intersects(m_PlayRect))
+                if (tapRect.Intersects(m_PlayRect))
                 {
                     RaiseEndLevelEvent();
                 }
-                else if (m_TapRect.Intersects(m_soundonRect) && m_soundOn == true)
+                else if (tapRect.Intersects(m_soundonRect) && m_soundOn == true)
                 {
                     m_soundOn = false;
                     RaiseSoundEvent(m_soundOn);
                 }
-                else if (m_TapRect.Intersects(m_soundoffRect))
+                else if (tapRect.Intersects(m_soundoffRect))
                 {
                     m_soundOn = true;
                     RaiseSoundEvent(m_soundOn);

@@ -28,8 +28,8 @@ namespace WayToHeaven
             m_posArray = new Dictionary<Devil, Vector2>[] { m_a, m_b, m_c, m_d, m_e, m_f };
             // Random.Next excludes its upper bound, so with six entries the index is 0 to 5 and
             // each ordering has equal chance.
-            int m_randNum = m_rand.Next(0, m_posArray.Count());
-            m_randDict = m_posArray.ElementAt(m_randNum);
+            int randNum = m_rand.Next(0, m_posArray.Count());
+            m_randDict = m_posArray.ElementAt(randNum);
             return m_randDict;
         }
     }
