@@ -185,38 +185,38 @@ namespace WayToHeaven
 
             // The same six Devil instances are keys in all six dictionaries, so only their
             // assigned positions differ between orderings.
-            m_DictRand.m_a = DevilDict1;
-            m_DictRand.m_b = DevilDict2;
-            m_DictRand.m_c = DevilDict3;
-            m_DictRand.m_d = DevilDict4;
-            m_DictRand.m_e = DevilDict5;
-            m_DictRand.m_f = DevilDict6;
+            m_DictRand.m_devilDict1 = DevilDict1;
+            m_DictRand.m_devilDict2 = DevilDict2;
+            m_DictRand.m_devilDict3 = DevilDict3;
+            m_DictRand.m_devilDict4 = DevilDict4;
+            m_DictRand.m_devilDict5 = DevilDict5;
+            m_DictRand.m_devilDict6 = DevilDict6;
             m_graphics = Graphics;
 
             //Calling Initialize method of devil class
-            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_a)
+            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_devilDict1)
             {
                 // Because the devils are shared, each one's Initialize runs six times in total,
                 // once per dictionary loop below.
                 x.Key.Initialize();
             }
-            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_b)
+            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_devilDict2)
             {
                 x.Key.Initialize();
             }
-            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_c)
+            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_devilDict3)
             {
                 x.Key.Initialize();
             }
-            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_d)
+            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_devilDict4)
             {
                 x.Key.Initialize();
             }
-            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_e)
+            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_devilDict5)
             {
                 x.Key.Initialize();
             }
-            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_f)
+            foreach (KeyValuePair<Devil, Vector2> x in m_DictRand.m_devilDict6)
             {
                 x.Key.Initialize();
             }

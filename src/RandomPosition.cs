@@ -12,20 +12,20 @@ namespace WayToHeaven
     {
         Dictionary<Devil, Vector2> m_randDict = new Dictionary<Devil, Vector2>();
         Random m_rand = new Random();
-        public Dictionary<Devil, Vector2> m_a = new Dictionary<Devil, Vector2>();
-        public Dictionary<Devil, Vector2> m_b = new Dictionary<Devil, Vector2>();
-        public Dictionary<Devil, Vector2> m_c = new Dictionary<Devil, Vector2>();
-        public Dictionary<Devil, Vector2> m_d = new Dictionary<Devil, Vector2>();
-        public Dictionary<Devil, Vector2> m_e = new Dictionary<Devil, Vector2>();
-        public Dictionary<Devil, Vector2> m_f = new Dictionary<Devil, Vector2>();
+        public Dictionary<Devil, Vector2> m_devilDict1 = new Dictionary<Devil, Vector2>();
+        public Dictionary<Devil, Vector2> m_devilDict2 = new Dictionary<Devil, Vector2>();
+        public Dictionary<Devil, Vector2> m_devilDict3 = new Dictionary<Devil, Vector2>();
+        public Dictionary<Devil, Vector2> m_devilDict4 = new Dictionary<Devil, Vector2>();
+        public Dictionary<Devil, Vector2> m_devilDict5 = new Dictionary<Devil, Vector2>();
+        public Dictionary<Devil, Vector2> m_devilDict6 = new Dictionary<Devil, Vector2>();
         public Dictionary<Devil, Vector2>[] m_posArray;
 
         public Dictionary<Devil, Vector2> RandomPos()
         {
 
-            // The array is rebuilt on each call so it picks up any m_a to m_f dictionaries
+            // The array is rebuilt on each call so it picks up any of the six dictionaries
             // replaced after construction.
-            m_posArray = new Dictionary<Devil, Vector2>[] { m_a, m_b, m_c, m_d, m_e, m_f };
+            m_posArray = new Dictionary<Devil, Vector2>[] { m_devilDict1, m_devilDict2, m_devilDict3, m_devilDict4, m_devilDict5, m_devilDict6 };
             // Random.Next excludes its upper bound, so with six entries the index is 0 to 5 and
             // each ordering has equal chance.
             int randNum = m_rand.Next(0, m_posArray.Count());

@@ -18,7 +18,7 @@ namespace WayToHeaven.Tests
         internal static Dictionary<Devil, Vector2>[] Orderings(Level level)
         {
             RandomPosition orderings = level.m_DictRand;
-            return new[] { orderings.m_a, orderings.m_b, orderings.m_c, orderings.m_d, orderings.m_e, orderings.m_f };
+            return new[] { orderings.m_devilDict1, orderings.m_devilDict2, orderings.m_devilDict3, orderings.m_devilDict4, orderings.m_devilDict5, orderings.m_devilDict6 };
         }
 
         internal static bool StandsIn(Dictionary<Devil, Vector2> ordering)

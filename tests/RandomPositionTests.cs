@@ -10,7 +10,7 @@ namespace WayToHeaven.Tests
         public void RandomPosHandsBackEachOfTheSixOrderingsAndNothingElse()
         {
             RandomPosition random = new RandomPosition();
-            var orderings = new[] { random.m_a, random.m_b, random.m_c, random.m_d, random.m_e, random.m_f };
+            var orderings = new[] { random.m_devilDict1, random.m_devilDict2, random.m_devilDict3, random.m_devilDict4, random.m_devilDict5, random.m_devilDict6 };
             var seen = new HashSet<Dictionary<Devil, Vector2>>();
             for (int i = 0; i < 600; i++)
             {
