@@ -24,7 +24,7 @@ namespace WayToHeaven
             {
                 SpriteBatch = Sprite,
                 Content = Content,
-                GraphicsDevice = Graphics,
+                GraphicsDeviceManager = Graphics,
                 IsRight = true,
                 Images = new string[] { "Content/Greed" },
                 TextureRight = ContentBackup.LoadTexture("Content/Greed"),
@@ -44,7 +44,7 @@ namespace WayToHeaven
             {
                 SpriteBatch = Sprite,
                 Content = Content,
-                GraphicsDevice = Graphics,
+                GraphicsDeviceManager = Graphics,
                 IsRight = true,
                 Images = new string[] { "Content/Lust" },
                 TextureRight = ContentBackup.LoadTexture("Content/Lust"),
@@ -62,7 +62,7 @@ namespace WayToHeaven
             {
                 SpriteBatch = Sprite,
                 Content = Content,
-                GraphicsDevice = Graphics,
+                GraphicsDeviceManager = Graphics,
                 IsRight = true,
                 Images = new string[] { "Content/Ego" },
                 TextureRight = ContentBackup.LoadTexture("Content/Ego"),
@@ -80,7 +80,7 @@ namespace WayToHeaven
             {
                 SpriteBatch = Sprite,
                 Content = Content,
-                GraphicsDevice = Graphics,
+                GraphicsDeviceManager = Graphics,
                 IsRight = true,
                 Images = new string[] { "Content/Anger" },
                 TextureRight = ContentBackup.LoadTexture("Content/Anger"),
@@ -98,7 +98,7 @@ namespace WayToHeaven
             {
                 SpriteBatch = Sprite,
                 Content = Content,
-                GraphicsDevice = Graphics,
+                GraphicsDeviceManager = Graphics,
                 IsRight = true,
                 Images = new string[] { "Content/Money" },
                 TextureRight = ContentBackup.LoadTexture("Content/Money"),
@@ -116,7 +116,7 @@ namespace WayToHeaven
             {
                 SpriteBatch = Sprite,
                 Content = Content,
-                GraphicsDevice = Graphics,
+                GraphicsDeviceManager = Graphics,
                 IsRight = true,
                 Images = new string[] { "Content/Desire" },
                 TextureRight = ContentBackup.LoadTexture("Content/Desire"),

@@ -22,7 +22,7 @@ namespace WayToHeaven
     {
         public SpriteBatch SpriteBatch { get; set; }
         public ContentManager Content { get; set; }
-        public GraphicsDeviceManager GraphicsDevice { get; set; }
+        public GraphicsDeviceManager GraphicsDeviceManager { get; set; }
         public bool IsRight { get; set; }
         public string[] Images { get; set; }
         public Texture2D TextureRight { get; set; }
