@@ -73,7 +73,7 @@ namespace WayToHeaven.Tests
             m_game.Tap(new Vector2(500, 300), m_time);
             m_game.RunOneFrame();
 
-            Dictionary<Devil, Vector2>[] orderings = Level1Tests.Orderings(m_game.m_level);
+            Dictionary<Devil, Vector2>[] orderings = Level1Tests.Orderings(m_game.m_level.m_DictRand);
             Assert.Equal(6, orderings[0].Count);
             Assert.Single(orderings, Level1Tests.StandsIn);
             Assert.All(orderings[0].Keys, devil => Assert.Equal(900, devil.m_devilRect.X));

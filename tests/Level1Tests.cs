@@ -15,9 +15,8 @@ namespace WayToHeaven.Tests
             m_game = fixture.Game;
         }
 
-        internal static Dictionary<Devil, Vector2>[] Orderings(Level level)
+        internal static Dictionary<Devil, Vector2>[] Orderings(RandomPosition orderings)
         {
-            RandomPosition orderings = level.m_DictRand;
             return new[] { orderings.m_devilDict1, orderings.m_devilDict2, orderings.m_devilDict3, orderings.m_devilDict4, orderings.m_devilDict5, orderings.m_devilDict6 };
         }
 
@@ -35,7 +34,7 @@ namespace WayToHeaven.Tests
             level.Draw(m_game.m_spriteBatch, new GameTime());
             m_game.m_spriteBatch.End();
 
-            Dictionary<Devil, Vector2>[] orderings = Orderings(level);
+            Dictionary<Devil, Vector2>[] orderings = Orderings(level.m_DictRand);
             Assert.Single(orderings, StandsIn);
             List<int> rows = orderings[0].Keys.Select(devil => devil.m_devilRect.Y).OrderBy(y => y).ToList();
             Assert.Equal(new[] { 15, 148, 282, 415, 549, 682 }, rows);

@@ -10,7 +10,7 @@ namespace WayToHeaven.Tests
         public void RandomPosHandsBackEachOfTheSixOrderingsAndNothingElse()
         {
             RandomPosition random = new RandomPosition();
-            var orderings = new[] { random.m_devilDict1, random.m_devilDict2, random.m_devilDict3, random.m_devilDict4, random.m_devilDict5, random.m_devilDict6 };
+            Dictionary<Devil, Vector2>[] orderings = Level1Tests.Orderings(random);
             var seen = new HashSet<Dictionary<Devil, Vector2>>();
             for (int i = 0; i < 600; i++)
             {
